@@ -494,6 +494,9 @@ namespace raltanex {
 			}
 			set {
 				if ((this._Id_Driver != value)) {
+					if (this._Tdriver.HasLoadedOrAssignedValue) {
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._Id_Driver = value;
 					this.SendPropertyChanged("Id_Driver");
@@ -578,6 +581,9 @@ namespace raltanex {
 			}
 			set {
 				if ((this._Id_Common != value)) {
+					if (this._Tcommon.HasLoadedOrAssignedValue) {
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.SendPropertyChanging();
 					this._Id_Common = value;
 					this.SendPropertyChanged("Id_Common");

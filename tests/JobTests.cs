@@ -1,4 +1,5 @@
 using System;
+using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.SqlClient;
 using System.Linq;
@@ -88,6 +89,8 @@ namespace raltanex.Tests {
 				var service = new Tservice { Id_Service = 30, Tcommon = customer, Tdriver = driver, Rent_Service = "450000" };
 				Assert.Equal(30, service.Id_Common);
 				Assert.Equal(30, service.Id_Driver);
+				Assert.Throws<ForeignKeyReferenceAlreadyHasValueException>(() => service.Id_Common = 11);
+				Assert.Throws<ForeignKeyReferenceAlreadyHasValueException>(() => service.Id_Driver = 21);
 				db.Tcommons.InsertOnSubmit(customer);
 				db.Tdrivers.InsertOnSubmit(driver);
 				db.Tservices.InsertOnSubmit(service);
