@@ -6,7 +6,7 @@ using System.Linq;
 using Xunit;
 
 namespace raltanex.Tests {
-	public class JobTests : DatabaseTests {
+	public class DataContextTests : DatabaseTests {
 		[Fact]
 		public void TheDefaultContextOpensTheSavedDatabase() {
 			using (var db = new telvelinDataContext()) {
